@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,5 +18,58 @@ public class StartStopTests
 		Assert.Equal(1, Module1.exitPending);
 		Assert.Equal(2, Module1.lockDepth);
 		Assert.Equal(1, Native.HardwareMgrCount(Module1.apf()));
+	}
+
+	[Fact]
+	public unsafe void LockObjectIsCreatedOnceAndTornDownAtDepthZero()
+	{
+		object lockObject = Module1.wc();
+		Module1.EnsureLockObject();
+		Assert.Same(lockObject, Module1.wc());
+		Assert.Equal(3, Module1.lockDepth);
+		Module1.ReleaseLockDepth();
+		Module1.ReleaseLockDepth();
+		Assert.NotNull(Module1.wc());
+		Module1.ReleaseLockDepth();
+		Assert.Null(Module1.wc());
+		Assert.True(Module1.moduleHandleToken == null);
+		Module1.EnsureLockObject();
+		Module1.EnsureLockObject();
+		Assert.NotSame(lockObject, Module1.wc());
+		Assert.Equal(2, Module1.lockDepth);
+	}
+
+	[Fact]
+	public unsafe void DomainUnloadRunsTheExitCallbacksOnlyOnce()
+	{
+		Module1.exitGuard = 1;
+		Module1.OnDomainUnload(null, EventArgs.Empty);
+		Module1.exitGuard = 0;
+		Assert.Equal(1, Module1.gu);
+		Assert.True(Module1.hc != null && Module1.__onexitbegin_app_domain != null);
+	}
+
+	[Fact]
+	public void ExampleRunsTheDoorAndTheStopDetachesInReverseOrder()
+	{
+		string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KQZK.Example.exe");
+		var start = new ProcessStartInfo("mono", $"\"{exe}\" 45 2 4 99")
+		{
+			UseShellExecute = false,
+			RedirectStandardOutput = true,
+			WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+		};
+		using (Process process = Process.Start(start))
+		{
+			string[] lines = process.StandardOutput.ReadToEnd().Trim().Split('\n');
+			process.WaitForExit();
+			Assert.Equal(0, process.ExitCode);
+			Assert.Equal(new[] { "InternalDllMain attach", "RawDllMain attach", "hardware manager holds 1 driver(s)" }, lines.Take(3));
+			Assert.Equal(new[] { "RawDllMain detach", "InternalDllMain detach" }, lines.Skip(lines.Length - 2));
+			Assert.Contains("SetTimeouts(45) replaced 0; GetTimeouts: 45", lines);
+			Assert.Contains("convertVerify(4): 1", lines);
+			Assert.Contains("convertVerify(99): 4", lines);
+			Assert.Contains("DisposeDeviceHandle: client closed: True", lines);
+		}
 	}
 }

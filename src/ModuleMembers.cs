@@ -101,12 +101,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static void vq()
+	internal unsafe static void vq()
 	{
-		unsafe
-		{
-			OnProcessExit(null);
-		}
+		OnProcessExit(null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -168,20 +165,14 @@ internal partial class Module1
 		}
 	}
 
-	internal static void _exit_callback()
+	internal unsafe static void _exit_callback()
 	{
-		unsafe
-		{
-			RunExitList(ref hc, ref hd);
-		}
+		RunExitList(ref hc, ref hd);
 	}
 
-	internal static void _app_exit_callback()
+	internal unsafe static void _app_exit_callback()
 	{
-		unsafe
-		{
-			RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
-		}
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
 	}
 
 	/// <summary>

@@ -13,13 +13,24 @@
 #include <unistd.h>
 
 #define HEADER 16
+#define LOW_START 0x10000000u
+#define LOW_END 0x80000000u
 
+/* Each block is asked for at a hint below 2 GB that moves past the blocks handed out before it;
+ * one that still lands higher counts as a failed allocation. */
 void *new(unsigned size)
 {
+	static uintptr_t next_hint = LOW_START;
 	size_t total = (size_t)size + HEADER;
-	char *block = mmap(NULL, total, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+	size_t page = (size_t)sysconf(_SC_PAGESIZE);
+	uintptr_t hint = __atomic_fetch_add(&next_hint, (total + page - 1) & ~(page - 1), __ATOMIC_RELAXED);
+	char *block = mmap((void *)hint, total, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS, -1, 0);
 	if (block == MAP_FAILED)
 		return NULL;
+	if ((uintptr_t)block + total > LOW_END) {
+		munmap(block, total);
+		return NULL;
+	}
 	*(size_t *)block = total;
 	return block + HEADER;
 }

@@ -14,7 +14,7 @@ internal static class Program
 
 	private static unsafe int Main(string[] args)
 	{
-		if (args.Length < 1 || !int.TryParse(args[0], out int timeout))
+		if (args.Length < 1 || !int.TryParse(args[0], out int timeout) || !Array.TrueForAll(args, arg => int.TryParse(arg, out _)))
 		{
 			Console.Error.WriteLine("usage: KQZK.Example.exe TIMEOUT [VERIFY_MODE ...]");
 			return 2;

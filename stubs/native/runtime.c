@@ -17,13 +17,19 @@
 #define LOW_END 0x80000000u
 
 /* Each block is asked for at a hint below 2 GB that moves past the blocks handed out before it;
- * one that still lands higher counts as a failed allocation. */
+ * one that does not fit below 2 GB fails without moving the hint, and one that still lands higher
+ * counts as a failed allocation. */
 void *new(unsigned size)
 {
 	static uintptr_t next_hint = LOW_START;
 	size_t total = (size_t)size + HEADER;
 	size_t page = (size_t)sysconf(_SC_PAGESIZE);
-	uintptr_t hint = __atomic_fetch_add(&next_hint, (total + page - 1) & ~(page - 1), __ATOMIC_RELAXED);
+	size_t room = (total + page - 1) & ~(page - 1);
+	uintptr_t hint = __atomic_load_n(&next_hint, __ATOMIC_RELAXED);
+	do {
+		if (hint + room > LOW_END)
+			return NULL;
+	} while (!__atomic_compare_exchange_n(&next_hint, &hint, hint + room, 1, __ATOMIC_RELAXED, __ATOMIC_RELAXED));
 	char *block = mmap((void *)hint, total, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS, -1, 0);
 	if (block == MAP_FAILED)
 		return NULL;

@@ -212,9 +212,15 @@ internal partial class Module1
 		return o;
 	}
 
+	/// <summary>Allocates _Count 4-byte slots; a failed allocation throws, as the C++ new does.</summary>
 	internal unsafe static uint* agq(NativeInterop.NativeCell* o, uint _Count)
 	{
-		return (uint*)@new(_Count * 4);
+		uint* slots = (uint*)@new(_Count * 4);
+		if (slots == null)
+		{
+			throw new OutOfMemoryException();
+		}
+		return slots;
 	}
 
 	internal static void ago()

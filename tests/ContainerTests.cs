@@ -53,6 +53,7 @@ public class ContainerTests
 		eg* vector = (eg*)Module1.@new(24);
 		Assert.False(Module1.AllocateStorage(vector, 0));
 		Assert.Throws<OverflowException>(() => Module1.AllocateStorage(vector, 1073741824u));
+		Assert.Throws<OutOfMemoryException>(() => Module1.AllocateStorage(vector, 1073741823u));
 		Assert.True(Module1.AllocateStorage(vector, 4));
 		uint* begin = (uint*)*(int*)((byte*)vector + 12);
 		Assert.Equal((int)(begin + 4), *(int*)((byte*)vector + 20));

@@ -1197,10 +1197,10 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ShouldRunExitCallbacks()
+	internal static bool DefaultDomainNeedsInitialization()
 	{
 		int num;
-		if ((uw() && !gr) || (ux() && !gt && __native_startup_state == __enative_startup_state.__uninitialized))
+		if ((HasPerProcessInitializers() && !isPerProcessInitialized) || (HasNativeInitializers() && !isNativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
 		{
 			num = 1;
 		}
@@ -1249,7 +1249,7 @@ internal partial class Module1
 	internal unsafe static void InitializeDefaultDomain(b.LanguageSupport* o)
 	{
 		SetHandleTarget((NativeHandle*)o, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		uz();
+		InitializeNativeAndPerProcess();
 	}
 
 	[DebuggerStepThrough]
@@ -1267,14 +1267,14 @@ internal partial class Module1
 	internal unsafe static int OnProcessExit(void* cookie)
 	{
 		_exit_callback();
-		gr = false;
-		if (gx)
+		isPerProcessInitialized = false;
+		if (isNativeStartedByModule)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			gx = false;
+			isNativeStartedByModule = false;
 		}
-		gt = false;
+		isNativeInitialized = false;
 		return 0;
 	}
 
@@ -1288,12 +1288,12 @@ internal partial class Module1
 	{
 		if (exitPending != 0 && Interlocked.Exchange(ref exitGuard, 1) == 0)
 		{
-			// The final step runs only when this call drops the shared counter gu to zero.
-			bool flag = Interlocked.Decrement(ref gu) == 0;
+			// The final step runs only when this call drops the shared initializedDomainCount to zero.
+			bool flag = Interlocked.Decrement(ref initializedDomainCount) == 0;
 			_app_exit_callback();
 			if (flag)
 			{
-				vq();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1306,11 +1306,11 @@ internal partial class Module1
 		// original load failure is not lost.
 		try
 		{
-			bool flag = Interlocked.Decrement(ref gu) == 0;
+			bool flag = Interlocked.Decrement(ref initializedDomainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 			{
-				vq();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception e)
@@ -1345,10 +1345,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref gu);
+				Interlocked.Increment(ref initializedDomainCount);
 				flag = true;
 			}
-			vn(o);
+			RunInitializationStages(o);
 		}
 		catch (Exception e)
 		{
@@ -1519,9 +1519,9 @@ internal partial class Module1
 		if (EnsureAndCheckLock() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			hc = (delegate*<void>*)_encode_pointer((void*)intPtr);
-			hd = hc;
-			hb = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer((void*)intPtr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32u;
 			result = 1;
 		}
 		return result;
@@ -1572,7 +1572,7 @@ internal partial class Module1
 
 	internal unsafe static void RegisterModuleExit()
 	{
-		_atexit_m(&wz);
+		_atexit_m(&ModuleExit);
 	}
 
 	internal static uint GetThreadId()

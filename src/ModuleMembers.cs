@@ -19,16 +19,16 @@ internal partial class Module1
 
 	/// <summary>The number of app domains that have run the start.</summary>
 	[FixedAddressValueType]
-	internal static int gu;
+	internal static int initializedDomainCount;
 	/// <summary>The per-process step is done.</summary>
 	[FixedAddressValueType]
-	internal static bool gr;
+	internal static bool isPerProcessInitialized;
 	/// <summary>The native step is done.</summary>
 	[FixedAddressValueType]
-	internal static bool gt;
+	internal static bool isNativeInitialized;
 	/// <summary>This start did the native step, so OnProcessExit ends it.</summary>
 	[FixedAddressValueType]
-	internal static bool gx;
+	internal static bool isNativeStartedByModule;
 	[FixedAddressValueType]
 	internal static __enative_startup_state __native_startup_state;
 	[FixedAddressValueType]
@@ -40,11 +40,11 @@ internal partial class Module1
 	/// app-domain list, the entries are kept as void* (Mono cannot load a delegate*&lt;void&gt;*).
 	/// </summary>
 	[FixedAddressValueType]
-	internal static uint hb;
+	internal static uint __exit_list_size_m;
 	[FixedAddressValueType]
-	internal static unsafe void* hc;
+	internal static unsafe void* __onexitbegin_m;
 	[FixedAddressValueType]
-	internal static unsafe void* hd;
+	internal static unsafe void* __onexitend_m;
 	[FixedAddressValueType]
 	internal static PostDllMain postDllMain;
 
@@ -65,7 +65,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void vn(b.LanguageSupport* o)
+	internal unsafe static void RunInitializationStages(b.LanguageSupport* o)
 	{
 		InitializeDefaultDomain(o);
 		_initatexit_app_domain();
@@ -73,21 +73,21 @@ internal partial class Module1
 		RegisterUnloadEvents(o);
 	}
 
-	internal unsafe static void uz()
+	internal unsafe static void InitializeNativeAndPerProcess()
 	{
-		if (!ShouldRunExitCallbacks())
+		if (!DefaultDomainNeedsInitialization())
 		{
 			return;
 		}
-		if (ux() && !gt && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (HasNativeInitializers() && !isNativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			// The native half runs its own initializers on load; nothing of it is left to run here.
 			__native_startup_state = __enative_startup_state.__initializing;
 			__native_startup_state = __enative_startup_state.__initialized;
-			gx = true;
-			gt = true;
+			isNativeStartedByModule = true;
+			isNativeInitialized = true;
 		}
-		if (uw() && !gr)
+		if (HasPerProcessInitializers() && !isPerProcessInitialized)
 		{
 			_initatexit_m();
 			fixed (PostDllMain* p = &postDllMain)
@@ -97,23 +97,23 @@ internal partial class Module1
 			RegisterModuleExit();
 			AttachRawDllMain();
 			__load_hardware_module();
-			gr = true;
+			isPerProcessInitialized = true;
 		}
 	}
 
-	internal unsafe static void vq()
+	internal unsafe static void UninitializeDefaultDomain()
 	{
 		OnProcessExit(null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool uw()
+	internal static bool HasPerProcessInitializers()
 	{
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ux()
+	internal static bool HasNativeInitializers()
 	{
 		return true;
 	}
@@ -136,25 +136,25 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends func to the process exit list. hb is the list's room in 4-byte words (the 32-bit
-	/// layout of _initatexit_m); an entry takes the size of a pointer on this process.
+	/// Appends func to the process exit list. __exit_list_size_m is the list's room in 4-byte words
+	/// (the 32-bit layout of _initatexit_m); an entry takes the size of a pointer on this process.
 	/// </summary>
 	internal unsafe static void _atexit_m(delegate*<void> func)
 	{
 		bool locked = TryEnterLock();
 		try
 		{
-			void** begin = (void**)_decode_pointer(hc);
-			void** end = (void**)_decode_pointer(hd);
-			if ((byte*)(end + 1) > (byte*)begin + hb * 4)
+			void** begin = (void**)_decode_pointer(__onexitbegin_m);
+			void** end = (void**)_decode_pointer(__onexitend_m);
+			if ((byte*)(end + 1) > (byte*)begin + __exit_list_size_m * 4)
 			{
-				hb *= 2;
-				void** moved = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(hb * 4));
+				__exit_list_size_m *= 2;
+				void** moved = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(__exit_list_size_m * 4));
 				end = moved + (end - begin);
-				hc = _encode_pointer(moved);
+				__onexitbegin_m = _encode_pointer(moved);
 			}
 			*end = _encode_pointer(func);
-			hd = _encode_pointer(end + 1);
+			__onexitend_m = _encode_pointer(end + 1);
 		}
 		finally
 		{
@@ -167,7 +167,7 @@ internal partial class Module1
 
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref hc, ref hd);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m);
 	}
 
 	internal unsafe static void _app_exit_callback()
@@ -197,7 +197,7 @@ internal partial class Module1
 		ReleaseLockDepth();
 	}
 
-	internal unsafe static void wz()
+	internal unsafe static void ModuleExit()
 	{
 		fixed (PostDllMain* p = &postDllMain)
 		{

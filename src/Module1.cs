@@ -1434,7 +1434,7 @@ internal partial class Module1
 	internal static bool HasLockObject()
 	{
 		int num;
-		if (wc() != null)
+		if (GetLockObject() != null)
 		{
 			num = 1;
 		}
@@ -1456,7 +1456,7 @@ internal partial class Module1
 		{
 			object value = new object();
 			moduleHandleToken = null;
-			wb(value);
+			SetLockObject(value);
 			lockDepth = 0;
 		}
 		lockDepth++;
@@ -1469,7 +1469,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Enter(wc());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1482,7 +1482,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Exit(wc());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1502,7 +1502,7 @@ internal partial class Module1
 		lockDepth--;
 		if (lockDepth == 0)
 		{
-			wd();
+			FreeLockObject();
 		}
 	}
 

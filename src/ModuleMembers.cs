@@ -118,18 +118,18 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static void wb(object value)
+	internal unsafe static void SetLockObject(object value)
 	{
 		moduleHandleToken = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 	}
 
-	internal static object wc()
+	internal static object GetLockObject()
 	{
 		ValueType handle = GetModuleHandleValue();
 		return handle == null ? null : ((GCHandle)handle).Target;
 	}
 
-	internal unsafe static void wd()
+	internal unsafe static void FreeLockObject()
 	{
 		GCHandle.FromIntPtr(new IntPtr(moduleHandleToken)).Free();
 		moduleHandleToken = null;

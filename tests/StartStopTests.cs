@@ -23,19 +23,19 @@ public class StartStopTests
 	[Fact]
 	public unsafe void LockObjectIsCreatedOnceAndTornDownAtDepthZero()
 	{
-		object lockObject = Module1.wc();
+		object lockObject = Module1.GetLockObject();
 		Module1.EnsureLockObject();
-		Assert.Same(lockObject, Module1.wc());
+		Assert.Same(lockObject, Module1.GetLockObject());
 		Assert.Equal(3, Module1.lockDepth);
 		Module1.ReleaseLockDepth();
 		Module1.ReleaseLockDepth();
-		Assert.NotNull(Module1.wc());
+		Assert.NotNull(Module1.GetLockObject());
 		Module1.ReleaseLockDepth();
-		Assert.Null(Module1.wc());
+		Assert.Null(Module1.GetLockObject());
 		Assert.True(Module1.moduleHandleToken == null);
 		Module1.EnsureLockObject();
 		Module1.EnsureLockObject();
-		Assert.NotSame(lockObject, Module1.wc());
+		Assert.NotSame(lockObject, Module1.GetLockObject());
 		Assert.Equal(2, Module1.lockDepth);
 	}
 

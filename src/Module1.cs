@@ -1720,7 +1720,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static NativeInterop.cw* AssignDoorMap(NativeInterop.cw* o, NativeInterop.cw* p)
 	{
-		abr((NativeInterop.ci*)o, (NativeInterop.ci*)p);
+		AssignMap((NativeInterop.ci*)o, (NativeInterop.ci*)p);
 		return (NativeInterop.cw*)o;
 	}
 
@@ -1739,7 +1739,7 @@ internal partial class Module1
 				flag = true;
 				return;
 			}
-			ye(ptr);
+			InitRegisterKqzkRwAll(ptr);
 			flag = true;
 		}
 		finally
@@ -1847,7 +1847,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				result = adc(intPtr, o);
+				result = CopyDoorDevice(intPtr, o);
 				flag = true;
 			}
 			else
@@ -1881,7 +1881,7 @@ internal partial class Module1
 
 	internal unsafe static void WriteDoorDevice(dl* o, NativeInterop.v* os)
 	{
-		abk((dm*)o, os);
+		WriteDoorDeviceBase((dm*)o, os);
 	}
 
 	internal unsafe static void SetBaseTableAttribs(dm* o, sbyte* table, NativeInterop.cu* attribs, [MarshalAs(UnmanagedType.U1)] bool deleted)
@@ -2249,9 +2249,9 @@ internal partial class Module1
 		}
 		if (1073741823 < _Capacity)
 		{
-			ago();
+			ThrowVectorTooLong();
 		}
-		uint* ptr = agq((NativeInterop.NativeCell*)((byte*)o + 8), _Capacity);
+		uint* ptr = AllocateUints((NativeInterop.NativeCell*)((byte*)o + 8), _Capacity);
 		*(int*)((byte*)o + 12) = (int)ptr;
 		*(int*)((byte*)o + 16) = (int)ptr;
 		*(int*)((byte*)o + 20) = (int)((int)_Capacity * 4 + (nint)ptr);
@@ -2397,25 +2397,25 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.cg.const_iterator* IncrementIterator(NativeInterop.cg.const_iterator* o)
 	{
-		aho(o);
+		MoveToNext(o);
 		return (NativeInterop.cg.const_iterator*)o;
 	}
 
 	internal unsafe static NativeInterop.cg.const_iterator* DecrementIterator(NativeInterop.cg.const_iterator* o)
 	{
-		ahn(o);
+		MoveToPrevious(o);
 		return (NativeInterop.cg.const_iterator*)o;
 	}
 
 	internal unsafe static NativeInterop.ch.const_iterator* IncrementIterator(NativeInterop.ch.const_iterator* o)
 	{
-		ahq(o);
+		MoveToNext(o);
 		return (NativeInterop.ch.const_iterator*)o;
 	}
 
 	internal unsafe static NativeInterop.ch.const_iterator* DecrementIterator(NativeInterop.ch.const_iterator* o)
 	{
-		ahp(o);
+		MoveToPrevious(o);
 		return (NativeInterop.ch.const_iterator*)o;
 	}
 
@@ -2441,7 +2441,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)o + 8));
 		if (0 < num)
 		{
-			agh((NativeInterop.ck*)p, (int)num);
+			AdvanceQueueIterator((NativeInterop.ck*)p, (int)num);
 		}
 		return (NativeInterop.cn*)p;
 	}
@@ -2673,7 +2673,7 @@ internal partial class Module1
 
 	internal unsafe static int GetDeviceCount(db* o)
 	{
-		return ajw((fc*)((byte*)o + 28));
+		return GetMapSize((fc*)((byte*)o + 28));
 	}
 
 	/// <summary>

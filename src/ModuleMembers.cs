@@ -206,14 +206,14 @@ internal partial class Module1
 	}
 
 	/// <summary>The driver's registrar: registers itself, as IHardware, with the hardware manager.</summary>
-	internal unsafe static REGISTER_KQZK_RW_ALL* ye(REGISTER_KQZK_RW_ALL* o)
+	internal unsafe static REGISTER_KQZK_RW_ALL* InitRegisterKqzkRwAll(REGISTER_KQZK_RW_ALL* o)
 	{
 		apg(apf(), (IHardware*)o);
 		return o;
 	}
 
 	/// <summary>Allocates _Count 4-byte slots; a failed allocation throws, as the C++ new does.</summary>
-	internal unsafe static uint* agq(NativeInterop.NativeCell* o, uint _Count)
+	internal unsafe static uint* AllocateUints(NativeInterop.NativeCell* o, uint _Count)
 	{
 		uint* slots = (uint*)@new(_Count * 4);
 		if (slots == null)
@@ -223,13 +223,13 @@ internal partial class Module1
 		return slots;
 	}
 
-	internal static void ago()
+	internal static void ThrowVectorTooLong()
 	{
 		throw new OverflowException("vector<T> too long");
 	}
 
 	/// <summary>Advances a queue iterator by n elements: its index word is at offset 8.</summary>
-	internal unsafe static NativeInterop.ck* agh(NativeInterop.ck* o, int n)
+	internal unsafe static NativeInterop.ck* AdvanceQueueIterator(NativeInterop.ck* o, int n)
 	{
 		*(int*)((byte*)o + 8) += n;
 		return o;
@@ -239,7 +239,7 @@ internal partial class Module1
 	/// ++ on a tree iterator: the next node in order. The head node stands for end, and stepping
 	/// past it is an invalid parameter.
 	/// </summary>
-	internal unsafe static void aho(NativeInterop.cg.const_iterator* o)
+	internal unsafe static void MoveToNext(NativeInterop.cg.const_iterator* o)
 	{
 		EbNode* node = GetIteratorNode(o);
 		if (*GetIsNil(node) != 0)
@@ -270,7 +270,7 @@ internal partial class Module1
 	/// -- on a tree iterator: end steps to the rightmost node; stepping before the first node is an
 	/// invalid parameter.
 	/// </summary>
-	internal unsafe static void ahn(NativeInterop.cg.const_iterator* o)
+	internal unsafe static void MoveToPrevious(NativeInterop.cg.const_iterator* o)
 	{
 		EbNode* node = GetIteratorNode(o);
 		if (*GetIsNil(node) != 0)
@@ -301,8 +301,8 @@ internal partial class Module1
 		*(int*)((byte*)o + 4) = (int)node;
 	}
 
-	/// <summary>++ on a tree iterator, as aho, for the ch tree.</summary>
-	internal unsafe static void ahq(NativeInterop.ch.const_iterator* o)
+	/// <summary>++ on a tree iterator, as MoveToNext, for the ch tree.</summary>
+	internal unsafe static void MoveToNext(NativeInterop.ch.const_iterator* o)
 	{
 		EdNode* node = GetIteratorNode(o);
 		if (*GetIsNil(node) != 0)
@@ -329,8 +329,8 @@ internal partial class Module1
 		*(int*)((byte*)o + 4) = (int)node;
 	}
 
-	/// <summary>-- on a tree iterator, as ahn, for the ch tree.</summary>
-	internal unsafe static void ahp(NativeInterop.ch.const_iterator* o)
+	/// <summary>-- on a tree iterator, as MoveToPrevious, for the ch tree.</summary>
+	internal unsafe static void MoveToPrevious(NativeInterop.ch.const_iterator* o)
 	{
 		EdNode* node = GetIteratorNode(o);
 		if (*GetIsNil(node) != 0)
@@ -365,7 +365,7 @@ internal partial class Module1
 	/// Map assignment: unless both are the same map, the target's nodes are erased (their
 	/// controllers destroyed) and the source's are copied, with the head's links and the count.
 	/// </summary>
-	internal unsafe static NativeInterop.ci* abr(NativeInterop.ci* o, NativeInterop.ci* p)
+	internal unsafe static NativeInterop.ci* AssignMap(NativeInterop.ci* o, NativeInterop.ci* p)
 	{
 		if (o != p)
 		{
@@ -416,20 +416,20 @@ internal partial class Module1
 	}
 
 	/// <summary>The element count, in the word after the container's head word.</summary>
-	internal unsafe static int ajw(fc* o)
+	internal unsafe static int GetMapSize(fc* o)
 	{
 		return *(int*)((byte*)o + 28);
 	}
 
 	/// <summary>Copy-constructs the door device record into o and returns it.</summary>
-	internal unsafe static dl* adc(dl* o, dl* p)
+	internal unsafe static dl* CopyDoorDevice(dl* o, dl* p)
 	{
 		*o = *p;
 		return o;
 	}
 
 	/// <summary>Writes the whole door device record to the stream's buffer.</summary>
-	internal unsafe static void abk(dm* o, NativeInterop.v* os)
+	internal unsafe static void WriteDoorDeviceBase(dm* o, NativeInterop.v* os)
 	{
 		amq(amg((NativeInterop.w*)os), (sbyte*)o, sizeof(dl));
 	}

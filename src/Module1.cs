@@ -78,9 +78,9 @@ internal partial class Module1
 	public unsafe static extern void Sleep(uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static void akn(string p0, Exception p1)
+	public unsafe static void ThrowLoadException(string message, Exception innerException)
 	{
-		throw new InvalidOperationException(p0, p1);
+		throw new InvalidOperationException(message, innerException);
 	}
 
 	[DllImport("KQZKNative", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -94,16 +94,16 @@ internal partial class Module1
 	public unsafe static extern void ako();
 
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static void akp(Exception p0, Exception p1)
+	public unsafe static void ThrowCombinedException(Exception first, Exception second)
 	{
-		throw new AggregateException(Array.FindAll(new[] { p0, p1 }, e => e != null));
+		throw new AggregateException(Array.FindAll(new[] { first, second }, e => e != null));
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static void akq(EventHandler p0)
+	public unsafe static void AddUnloadHandler(EventHandler handler)
 	{
-		AppDomain.CurrentDomain.ProcessExit += p0;
-		AppDomain.CurrentDomain.DomainUnload += p0;
+		AppDomain.CurrentDomain.ProcessExit += handler;
+		AppDomain.CurrentDomain.DomainUnload += handler;
 	}
 
 	[DllImport("KQZKNative", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
@@ -1256,7 +1256,7 @@ internal partial class Module1
 	internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* o)
 	{
 		SetHandleTarget((NativeHandle*)o, "The C++ module failed to load during registration for the unload events.\n");
-		akq(OnDomainUnload);
+		AddUnloadHandler(OnDomainUnload);
 	}
 
 	internal static void RunAppExitCallback()
@@ -1315,11 +1315,11 @@ internal partial class Module1
 		}
 		catch (Exception e)
 		{
-			akp(innerException, e);
+			ThrowCombinedException(innerException, e);
 		}
 		catch
 		{
-			akp(innerException, null);
+			ThrowCombinedException(innerException, null);
 		}
 	}
 
@@ -1358,7 +1358,7 @@ internal partial class Module1
 				FinishDomainUnload(o, e);
 			}
 			string message = GetHandleTarget((NativeHandle*)o);
-			akn(message, e);
+			ThrowLoadException(message, e);
 		}
 		catch
 		{
@@ -1367,7 +1367,7 @@ internal partial class Module1
 				FinishDomainUnload(o, null);
 			}
 			string message2 = GetHandleTarget((NativeHandle*)o);
-			akn(message2, null);
+			ThrowLoadException(message2, null);
 		}
 	}
 

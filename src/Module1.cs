@@ -1755,7 +1755,7 @@ internal partial class Module1
 	/// Reads the begin pointer (offset 12) into the iterator. A begin past the end pointer (offset
 	/// 16) raises the invalid-parameter handler.
 	/// </summary>
-	internal unsafe static NativeInterop.bg* CopyRangeForward(NativeInterop.cv* o, NativeInterop.bg* p)
+	internal unsafe static NativeInterop.bg* GetVectorBegin(NativeInterop.cv* o, NativeInterop.bg* p)
 	{
 		NativeInterop.NativeBuffer* ptr = (NativeInterop.NativeBuffer*)(*(int*)((byte*)o + 12));
 		*(int*)p = 0;
@@ -2662,7 +2662,7 @@ internal partial class Module1
 	/// A value of −1 at offset 4 marks the handle as already released. Setting it before the
 	/// release call means a second call does nothing.
 	/// </summary>
-	internal unsafe static void ReleaseFileHandle(fb* o)
+	internal unsafe static void ReleaseGuard(ACE_Guard* o)
 	{
 		if (*(int*)((byte*)o + 4) != -1)
 		{
@@ -2680,7 +2680,7 @@ internal partial class Module1
 	/// Copies 28-byte elements from front to back and returns the end of the destination. For
 	/// example, 2 elements give _Dest + 56.
 	/// </summary>
-	internal unsafe static NativeInterop.NativeBuffer* CopyBackward(NativeInterop.NativeBuffer* _First, NativeInterop.NativeBuffer* _Last, NativeInterop.NativeBuffer* _Dest)
+	internal unsafe static NativeInterop.NativeBuffer* CopyForward(NativeInterop.NativeBuffer* _First, NativeInterop.NativeBuffer* _Last, NativeInterop.NativeBuffer* _Dest)
 	{
 		NativeInterop.NativeBuffer* result = (NativeInterop.NativeBuffer*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
 		NativeInterop.NativeBuffer* ptr;
@@ -2702,7 +2702,7 @@ internal partial class Module1
 	/// Copies from the last element backwards so that overlapping ranges that shift right stay
 	/// intact. It returns _Dest − count × 28.
 	/// </summary>
-	internal unsafe static NativeInterop.NativeBuffer* CopyBackwardReverse(NativeInterop.NativeBuffer* _First, NativeInterop.NativeBuffer* _Last, NativeInterop.NativeBuffer* _Dest)
+	internal unsafe static NativeInterop.NativeBuffer* CopyBackward(NativeInterop.NativeBuffer* _First, NativeInterop.NativeBuffer* _Last, NativeInterop.NativeBuffer* _Dest)
 	{
 		NativeInterop.NativeBuffer* result = (NativeInterop.NativeBuffer*)((nint)_Dest - ((nint)_Last - (nint)_First) / 28 * 28);
 		NativeInterop.NativeBuffer* ptr;

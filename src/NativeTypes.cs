@@ -135,7 +135,7 @@ internal struct dl { }
 internal struct dm { }
 internal struct dn { }
 internal struct db { }
-internal struct fb { }
+internal struct ACE_Guard { }
 internal struct fc { }
 internal enum MIOp { }
 internal enum HW_FUNCTION { }

@@ -32,14 +32,14 @@ public class ContainerTests
 		{
 			Native.InitString(At(copies, i));
 		}
-		Assert.True(Module1.CopyBackward(storage, At(storage, 3), copies) == At(copies, 3));
+		Assert.True(Module1.CopyForward(storage, At(storage, 3), copies) == At(copies, 3));
 		for (int i = 0; i < 3; i++)
 		{
 			Assert.Equal(texts[i], Native.Text(At(copies, i)));
 		}
 
 		Native.InitString(At(storage, 3));
-		Assert.True(Module1.CopyBackwardReverse(storage, At(storage, 3), At(storage, 4)) == At(storage, 1));
+		Assert.True(Module1.CopyBackward(storage, At(storage, 3), At(storage, 4)) == At(storage, 1));
 		Assert.Equal(new[] { texts[0], texts[0], texts[1], texts[2] }, new[] { 0, 1, 2, 3 }.Select(i => Native.Text(At(storage, i))));
 		*(int*)((byte*)vector + 16) = (int)At(storage, 4);
 		Module1.ClearVector(vector);
@@ -219,10 +219,10 @@ public class ContainerTests
 	{
 		int* mutex = (int*)Module1.@new(4);
 		*mutex = 2;
-		fb* guard = (fb*)Module1.@new(8);
+		ACE_Guard* guard = (ACE_Guard*)Module1.@new(8);
 		*(int*)guard = (int)mutex;
-		Module1.ReleaseFileHandle(guard);
-		Module1.ReleaseFileHandle(guard);
+		Module1.ReleaseGuard(guard);
+		Module1.ReleaseGuard(guard);
 		Assert.Equal(1, *mutex);
 		Assert.Equal(-1, *(int*)((byte*)guard + 4));
 	}

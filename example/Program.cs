@@ -31,7 +31,7 @@ internal static class Program
 		NativeHandle* handle = (NativeHandle*)((byte*)door + 320);
 		Module1.AllocHandle(handle);
 		Console.WriteLine($"CreateDeviceHandle: {Module1.CreateDeviceHandle(door)}");
-		Console.WriteLine($"GetDeviceClient: {Module1.GetDeviceClient((dn*)handle)}");
+		Console.WriteLine($"GetDeviceClient: {Module1.GetDeviceClient((DeviceClientRoot*)handle)}");
 		Console.WriteLine($"GetReaderType: {(int)Module1.GetReaderType(door)}");
 		Console.WriteLine($"IsKeyReaderFunction(13): {Module1.IsKeyReaderFunction(door, (HW_FUNCTION)13)}");
 		int replaced = Module1.SetTimeouts(door, timeout);
@@ -43,10 +43,10 @@ internal static class Program
 		{
 			Console.WriteLine($"convertVerify({args[i]}): {Module1.convertVerify(int.Parse(args[i]))}");
 		}
-		zkemkeeper.CZKEMClass client = Module1.GetDeviceClient((dn*)handle);
+		zkemkeeper.CZKEMClass client = Module1.GetDeviceClient((DeviceClientRoot*)handle);
 		Module1.DisposeDeviceHandle(door);
 		Console.WriteLine($"DisposeDeviceHandle: client closed: {client.Disposed}");
-		Module1.FreeDeviceClient((dn*)handle);
+		Module1.FreeDeviceClient((DeviceClientRoot*)handle);
 		Console.WriteLine($"FreeDeviceClient: handle word {*(int*)handle}");
 		Module1.delete(door);
 		return 0;

@@ -1829,7 +1829,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsAttribNull(dl* o, NativeInterop.NativeBuffer* name, [MarshalAs(UnmanagedType.U1)] bool nul)
+	internal unsafe static bool IsAttribNull(DoorDevice* o, NativeInterop.NativeBuffer* name, [MarshalAs(UnmanagedType.U1)] bool nul)
 	{
 		return amt((MOBase*)o, name, nul);
 	}
@@ -1838,11 +1838,11 @@ internal partial class Module1
 	/// The 128-byte block is freed only if copy construction throws. If the allocation returns
 	/// null, the method returns null.
 	/// </summary>
-	internal unsafe static MOBase* CloneDoorDevice(dl* o)
+	internal unsafe static MOBase* CloneDoorDevice(DoorDevice* o)
 	{
-		dl* intPtr = (dl*)@new(128u);
+		DoorDevice* intPtr = (DoorDevice*)@new(128u);
 		bool flag = false;
-		dl* result;
+		DoorDevice* result;
 		try
 		{
 			if (intPtr != null)
@@ -1866,44 +1866,44 @@ internal partial class Module1
 		return (MOBase*)result;
 	}
 
-	internal unsafe static void SetTableAttribs(dl* o, sbyte* table, NativeInterop.cv* attribs)
+	internal unsafe static void SetTableAttribs(DoorDevice* o, sbyte* table, NativeInterop.cv* attribs)
 	{
 	}
 
-	internal unsafe static void SetTableAttribs(dl* o, sbyte* table, NativeInterop.cu* attribs, [MarshalAs(UnmanagedType.U1)] bool deleted)
+	internal unsafe static void SetTableAttribs(DoorDevice* o, sbyte* table, NativeInterop.cu* attribs, [MarshalAs(UnmanagedType.U1)] bool deleted)
 	{
 	}
 
-	internal unsafe static NativeInterop.cu* GetNullAttribs(dl* o)
-	{
-		return null;
-	}
-
-	internal unsafe static void WriteDoorDevice(dl* o, NativeInterop.v* os)
-	{
-		WriteDoorDeviceBase((dm*)o, os);
-	}
-
-	internal unsafe static void SetBaseTableAttribs(dm* o, sbyte* table, NativeInterop.cu* attribs, [MarshalAs(UnmanagedType.U1)] bool deleted)
-	{
-	}
-
-	internal unsafe static void SetBaseTableAttribs(dm* o, sbyte* table, NativeInterop.cv* attribs)
-	{
-	}
-
-	internal unsafe static NativeInterop.cu* GetBaseNullAttribs(dm* o)
+	internal unsafe static NativeInterop.cu* GetNullAttribs(DoorDevice* o)
 	{
 		return null;
 	}
 
-	internal unsafe static TableKeyInfo* GetTableKeyInfo(dm* o)
+	internal unsafe static void WriteDoorDevice(DoorDevice* o, NativeInterop.v* os)
+	{
+		WriteDoorDeviceBase((DoorDeviceBase*)o, os);
+	}
+
+	internal unsafe static void SetBaseTableAttribs(DoorDeviceBase* o, sbyte* table, NativeInterop.cu* attribs, [MarshalAs(UnmanagedType.U1)] bool deleted)
+	{
+	}
+
+	internal unsafe static void SetBaseTableAttribs(DoorDeviceBase* o, sbyte* table, NativeInterop.cv* attribs)
+	{
+	}
+
+	internal unsafe static NativeInterop.cu* GetBaseNullAttribs(DoorDeviceBase* o)
+	{
+		return null;
+	}
+
+	internal unsafe static TableKeyInfo* GetTableKeyInfo(DoorDeviceBase* o)
 	{
 		return alt();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void FreeDeviceClient(dn* o)
+	internal unsafe static void FreeDeviceClient(DeviceClientRoot* o)
 	{
 		nint intPtr = new IntPtr(*(int*)o);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1911,7 +1911,7 @@ internal partial class Module1
 		*(int*)o = 0;
 	}
 
-	internal unsafe static zkemkeeper.CZKEMClass GetDeviceClient(dn* o)
+	internal unsafe static zkemkeeper.CZKEMClass GetDeviceClient(DeviceClientRoot* o)
 	{
 		nint intPtr = new IntPtr(*(int*)o);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -2671,9 +2671,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int GetDeviceCount(db* o)
+	internal unsafe static int GetDeviceCount(DeviceContainer* o)
 	{
-		return GetMapSize((fc*)((byte*)o + 28));
+		return GetMapSize((DeviceMap*)((byte*)o + 28));
 	}
 
 	/// <summary>

@@ -416,21 +416,21 @@ internal partial class Module1
 	}
 
 	/// <summary>The element count, in the word after the container's head word.</summary>
-	internal unsafe static int GetMapSize(fc* o)
+	internal unsafe static int GetMapSize(DeviceMap* o)
 	{
 		return *(int*)((byte*)o + 28);
 	}
 
 	/// <summary>Copy-constructs the door device record into o and returns it.</summary>
-	internal unsafe static dl* CopyDoorDevice(dl* o, dl* p)
+	internal unsafe static DoorDevice* CopyDoorDevice(DoorDevice* o, DoorDevice* p)
 	{
 		*o = *p;
 		return o;
 	}
 
 	/// <summary>Writes the whole door device record to the stream's buffer.</summary>
-	internal unsafe static void WriteDoorDeviceBase(dm* o, NativeInterop.v* os)
+	internal unsafe static void WriteDoorDeviceBase(DoorDeviceBase* o, NativeInterop.v* os)
 	{
-		amq(amg((NativeInterop.w*)os), (sbyte*)o, sizeof(dl));
+		amq(amg((NativeInterop.w*)os), (sbyte*)o, sizeof(DoorDevice));
 	}
 }

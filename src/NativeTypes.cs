@@ -131,12 +131,14 @@ internal struct CDoorKQZK { }
 internal struct REGISTER_KQZK_RW_ALL { }
 /// <summary>The door device record.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 128)]
-internal struct dl { }
-internal struct dm { }
-internal struct dn { }
-internal struct db { }
+internal struct DoorDevice { }
+internal struct DoorDeviceBase { }
+/// <summary>The GCHandle word that roots a door's SDK client.</summary>
+internal struct DeviceClientRoot { }
+/// <summary>Holds its DeviceMap at offset 28.</summary>
+internal struct DeviceContainer { }
 internal struct ACE_Guard { }
-internal struct fc { }
+internal struct DeviceMap { }
 internal enum MIOp { }
 internal enum HW_FUNCTION { }
 internal enum HW_READER_TYPE { }

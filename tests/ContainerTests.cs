@@ -176,7 +176,7 @@ public class ContainerTests
 	[Fact]
 	public unsafe void DoorMapIsAssignedWithItsControllersAndCounted()
 	{
-		db* devices = (db*)Module1.@new(64);
+		DeviceContainer* devices = (DeviceContainer*)Module1.@new(64);
 		byte* target = (byte*)devices + 28;
 		byte* targetHead = NewDoorMap(target);
 		byte* old = NewDoorNode(1, targetHead);

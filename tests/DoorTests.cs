@@ -13,7 +13,7 @@ public class DoorTests
 	public unsafe void DeviceClientIsCreatedInTheDoorsHandleAndClosed()
 	{
 		CDoorKQZK* door = NewDoor();
-		dn* handle = (dn*)((byte*)door + 320);
+		DeviceClientRoot* handle = (DeviceClientRoot*)((byte*)door + 320);
 		Module1.DisposeDeviceHandle(door);
 		Assert.True(Module1.CreateDeviceHandle(door));
 		zkemkeeper.CZKEMClass client = Module1.GetDeviceClient(handle);

@@ -5,12 +5,12 @@ public class RecordTests
 	[Fact]
 	public unsafe void DoorDeviceRecordIsClonedWrittenAndChecked()
 	{
-		dl* record = (dl*)Module1.@new(128);
+		DoorDevice* record = (DoorDevice*)Module1.@new(128);
 		for (int i = 0; i < 128; i++)
 		{
 			((byte*)record)[i] = (byte)(i * 3);
 		}
-		dl* clone = (dl*)Module1.CloneDoorDevice(record);
+		DoorDevice* clone = (DoorDevice*)Module1.CloneDoorDevice(record);
 		Assert.True(clone != null && clone != record);
 		NativeInterop.v* stream = Native.OutputStreamNew();
 		Module1.WriteDoorDevice(clone, stream);
@@ -22,8 +22,8 @@ public class RecordTests
 		}
 		NativeInterop.NativeBuffer* name = Native.InitString((NativeInterop.NativeBuffer*)Module1.@new(28), "DeviceName");
 		Assert.True(Module1.IsAttribNull(clone, name, true));
-		Assert.True(Module1.GetTableKeyInfo((dm*)record) != null);
-		Assert.True(Module1.GetTableKeyInfo((dm*)record) == Module1.GetTableKeyInfo((dm*)clone));
+		Assert.True(Module1.GetTableKeyInfo((DoorDeviceBase*)record) != null);
+		Assert.True(Module1.GetTableKeyInfo((DoorDeviceBase*)record) == Module1.GetTableKeyInfo((DoorDeviceBase*)clone));
 	}
 
 	[Fact]

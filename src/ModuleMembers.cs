@@ -1,6 +1,5 @@
-// The members of Module1 that the first part calls and does not hold: the module's start and stop,
-// the driver's registrar, and the container and record helpers. Pointers live in 4-byte words, as
-// in the rest of the module.
+// Module1's start and stop, the driver's registrar, and the container and record helpers that
+// Module1.cs calls. Pointers live in 4-byte words, as in the rest of the module.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
